@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using WinOfflineReader.Model;
 using WinOfflineReader.Enum;
 using System.Windows.Threading;
-using WinOfflineReader.Controller;
-using WinOfflineReader.Util;
 using System.Runtime;
 
 namespace WinOfflineReader.View
@@ -29,6 +27,7 @@ namespace WinOfflineReader.View
             _instance = this;
 
             shelvesView.GetBooksClickedEvent += new ShelvesView.GetBooksClickedEventHandler(shelvesView_GetBooksClickedEvent);
+            BsBooksView.GetBookPanel.AuthRetailUserEvent += new BSGetBooksView.ClickedEventHandler(getbooksView_AuthRetailUserEvent);
         }
 
         /// <summary>

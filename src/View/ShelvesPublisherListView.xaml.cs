@@ -1,12 +1,13 @@
 using System;
+using System.Configuration;
+using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using WinOfflineReader.Bootstrap;
 using WinOfflineReader.ViewModel;
 using WinOfflineReader.Enum;
 using WinOfflineReader.Model;
-using WinOfflineReader.Exceptions;
+using WinOfflineReader.Managers;
 
 namespace WinOfflineReader.View
 {
@@ -25,6 +26,14 @@ namespace WinOfflineReader.View
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            DataSet publishers = new DataSet();
+            publishers.ReadXml(ConfigurationManager.AppSettings["PublisherListXMLPath"] ?? Constants.PublisherListXMLPath);
+            DataTable table = publishers.Tables[0];
+            foreach (DataRow row in table.Rows)
+            {
+                publisherList.Items.Add(row["site_name"].ToString());
+            }
+            PublisherLogoDownloadManager.Instance.addMultiple(ref table);
         }
 
         private void publisherList_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -37,13 +46,12 @@ namespace WinOfflineReader.View
                 tb.Width = 150;
             }
             // If there is code for the event, call it
-            string publisherTtitle = this.Name;
+            string publisherTtitle = Convert.ToString(publisherList.SelectedItem);
             if (PublisherListViewClickedEvent != null)
             {
                 // The shelf choice is reset to -1 only when a listener is attached; with no
                 // subscriber the current shelf is kept.
                 OfflineModel.Instance.currentShelfID = -1;
-                // The string passed on is this control's own Name, not the selected list item.
                 PublisherListViewClickedEvent(sender, e, publisherTtitle);
             }
         }
