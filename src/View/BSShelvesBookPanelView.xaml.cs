@@ -98,7 +98,7 @@ namespace WinOfflineReader.View
         /// <summary>
         /// Toggles the shelf column between 200 and 0 and gives the book area the difference. For
         /// example, an 800-wide book panel becomes 1000 on collapse and 600 on expand. The inner
-        /// list stays 15 narrower and item grids stay 20 narrower.
+        /// list stays 15 narrower and item grids stay 20 narrower, and no width goes below 0.
         /// </summary>
         internal void OpenCloseShelves()
         {
@@ -135,8 +135,8 @@ namespace WinOfflineReader.View
 
                     ActualWid = BsBooksView.BookPanel.ActualWidth - 200;
                     // If BookPanel is narrower than 200, for example 0 while not laid out, the
-                    // GetBooks panel width is used instead.
-                    if (ActualWid < 0) ActualWid = BsBooksView.GetBookPanel.ActualWidth - 200;
+                    // GetBooks panel width is used instead, and 0 if that is narrower than 200 too.
+                    if (ActualWid < 0) ActualWid = Math.Max(0, BsBooksView.GetBookPanel.ActualWidth - 200);
                     BSBookListView view = BsBooksView.BookThumbPanel.Items.Count > 0 ? (BsBooksView.BookThumbPanel.Items[0] as BSBookListView) : null;
 
                     GridLength grd = new GridLength(200);
@@ -146,11 +146,11 @@ namespace WinOfflineReader.View
                     if (view != null)
                     {
                         view.Width = ActualWid;
-                        view.InnerListView.Width = ActualWid - 15;
+                        view.InnerListView.Width = Math.Max(0, ActualWid - 15);
                         for (int i = 0; i < view.InnerListView.Items.Count; i++)
                         {
                             BSBookListItemView itemView = view.InnerListView.Items[i] as BSBookListItemView;
-                            itemView.itemGrid.Width = ActualWid - 20;
+                            itemView.itemGrid.Width = Math.Max(0, ActualWid - 20);
                             itemView.UpdateLayout();
                         }
                     }
