@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using WinOfflineReader.Model;
 using WinOfflineReader.Enum;
 using System.Windows.Threading;
-using System.Runtime;
 
 namespace WinOfflineReader.View
 {

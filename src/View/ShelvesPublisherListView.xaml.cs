@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Effects;
 using WinOfflineReader.ViewModel;
 using WinOfflineReader.Enum;
 using WinOfflineReader.Model;
