@@ -111,8 +111,7 @@ namespace WinOfflineReader.View
                     // Only the first item is resized as a list view. If it is not a
                     // BSBookListView, only the panel widths change.
                     BSBookListView view = BsBooksView.BookThumbPanel.Items.Count > 0 ? (BsBooksView.BookThumbPanel.Items[0] as BSBookListView) : null;
-                    GridLength grd = new GridLength(0);
-                    BookShelfGrid.ColumnDefinitions[0].Width = grd;
+                    BookShelfGrid.ColumnDefinitions[0].Width = new GridLength(0);
                     BsBooksView.BookPanel.Width = ActualWid;
                     BsBooksView.BookThumbPanel.Width = ActualWid;
                     if (view != null)
@@ -130,16 +129,13 @@ namespace WinOfflineReader.View
                 }
                 else if (BookShelfGrid.ColumnDefinitions[0].Width.Value == 0)
                 {
-                    double ActualWid = 0;
-
-                    ActualWid = BsBooksView.BookPanel.ActualWidth - 200;
+                    double ActualWid = BsBooksView.BookPanel.ActualWidth - 200;
                     // If BookPanel is narrower than 200, for example 0 while not laid out, the
                     // GetBooks panel width is used instead, and 0 if that is narrower than 200 too.
                     if (ActualWid < 0) ActualWid = Math.Max(0, BsBooksView.GetBookPanel.ActualWidth - 200);
                     BSBookListView view = BsBooksView.BookThumbPanel.Items.Count > 0 ? (BsBooksView.BookThumbPanel.Items[0] as BSBookListView) : null;
 
-                    GridLength grd = new GridLength(200);
-                    BookShelfGrid.ColumnDefinitions[0].Width = grd;
+                    BookShelfGrid.ColumnDefinitions[0].Width = new GridLength(200);
                     BsBooksView.BookPanel.Width = ActualWid;
                     BsBooksView.BookThumbPanel.Width = ActualWid;
                     if (view != null)
@@ -165,28 +161,28 @@ namespace WinOfflineReader.View
         /// </summary>
         public void Downloading(string value, int per, string dams_id)
         {
-            this.Dispatcher.Invoke((Action)delegate { BsBooksView.DownloadingUpdates(value, per, dams_id); });
+            this.Dispatcher.Invoke(delegate { BsBooksView.DownloadingUpdates(value, per, dams_id); });
 
         }
 
         public void Downloaded(string value, String dams_id)
         {
-            this.Dispatcher.Invoke((Action)delegate { BsBooksView.DownloadedUpdates(value, dams_id); });
+            this.Dispatcher.Invoke(delegate { BsBooksView.DownloadedUpdates(value, dams_id); });
         }
 
         public void DownloadFailed(string value, string dams_id)
         {
-            this.Dispatcher.Invoke((Action)delegate { BsBooksView.DownloadFailed(value, dams_id); });
+            this.Dispatcher.Invoke(delegate { BsBooksView.DownloadFailed(value, dams_id); });
         }
 
         public void Queue(string value, string dams_id)
         {
-            this.Dispatcher.Invoke((Action)delegate { BsBooksView.DownloadQueueUpdates(value, dams_id); });
+            this.Dispatcher.Invoke(delegate { BsBooksView.DownloadQueueUpdates(value, dams_id); });
         }
 
         public void updateThumb(string dams_id, string thumbFile)
         {
-            this.Dispatcher.Invoke((Action)delegate { BsBooksView.thumbCompleted(dams_id, thumbFile); });
+            this.Dispatcher.Invoke(delegate { BsBooksView.thumbCompleted(dams_id, thumbFile); });
         }
 
         public void BooksViews(string value)
