@@ -107,21 +107,21 @@ namespace WinOfflineReader.View
                 {
                     // ActualWidth is read before the column width changes, because layout has not
                     // yet reflowed.
-                    double ActualWid = BsBooksView.BookPanel.ActualWidth + 200;
+                    double bookAreaWidth = BsBooksView.BookPanel.ActualWidth + 200;
                     // Only the first item is resized as a list view. If it is not a
                     // BSBookListView, only the panel widths change.
                     BSBookListView view = BsBooksView.BookThumbPanel.Items.Count > 0 ? (BsBooksView.BookThumbPanel.Items[0] as BSBookListView) : null;
                     BookShelfGrid.ColumnDefinitions[0].Width = new GridLength(0);
-                    BsBooksView.BookPanel.Width = ActualWid;
-                    BsBooksView.BookThumbPanel.Width = ActualWid;
+                    BsBooksView.BookPanel.Width = bookAreaWidth;
+                    BsBooksView.BookThumbPanel.Width = bookAreaWidth;
                     if (view != null)
                     {
-                        view.Width = ActualWid;
-                        view.InnerListView.Width = ActualWid - 15;
+                        view.Width = bookAreaWidth;
+                        view.InnerListView.Width = bookAreaWidth - 15;
                         for (int i = 0; i < view.InnerListView.Items.Count; i++)
                         {
                             BSBookListItemView itemView = view.InnerListView.Items[i] as BSBookListItemView;
-                            itemView.itemGrid.Width = ActualWid - 20;
+                            itemView.itemGrid.Width = bookAreaWidth - 20;
                             itemView.UpdateLayout();
                         }
                     }
@@ -129,23 +129,23 @@ namespace WinOfflineReader.View
                 }
                 else if (BookShelfGrid.ColumnDefinitions[0].Width.Value == 0)
                 {
-                    double ActualWid = BsBooksView.BookPanel.ActualWidth - 200;
+                    double bookAreaWidth = BsBooksView.BookPanel.ActualWidth - 200;
                     // If BookPanel is narrower than 200, for example 0 while not laid out, the
                     // GetBooks panel width is used instead, and 0 if that is narrower than 200 too.
-                    if (ActualWid < 0) ActualWid = Math.Max(0, BsBooksView.GetBookPanel.ActualWidth - 200);
+                    if (bookAreaWidth < 0) bookAreaWidth = Math.Max(0, BsBooksView.GetBookPanel.ActualWidth - 200);
                     BSBookListView view = BsBooksView.BookThumbPanel.Items.Count > 0 ? (BsBooksView.BookThumbPanel.Items[0] as BSBookListView) : null;
 
                     BookShelfGrid.ColumnDefinitions[0].Width = new GridLength(200);
-                    BsBooksView.BookPanel.Width = ActualWid;
-                    BsBooksView.BookThumbPanel.Width = ActualWid;
+                    BsBooksView.BookPanel.Width = bookAreaWidth;
+                    BsBooksView.BookThumbPanel.Width = bookAreaWidth;
                     if (view != null)
                     {
-                        view.Width = ActualWid;
-                        view.InnerListView.Width = Math.Max(0, ActualWid - 15);
+                        view.Width = bookAreaWidth;
+                        view.InnerListView.Width = Math.Max(0, bookAreaWidth - 15);
                         for (int i = 0; i < view.InnerListView.Items.Count; i++)
                         {
                             BSBookListItemView itemView = view.InnerListView.Items[i] as BSBookListItemView;
-                            itemView.itemGrid.Width = Math.Max(0, ActualWid - 20);
+                            itemView.itemGrid.Width = Math.Max(0, bookAreaWidth - 20);
                             itemView.UpdateLayout();
                         }
                     }

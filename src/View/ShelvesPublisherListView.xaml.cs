@@ -17,7 +17,7 @@ namespace WinOfflineReader.View
     {
         public event ClickedEventHandler PublisherListViewClickedEvent;
 
-        public delegate void ClickedEventHandler(object sender, EventArgs e, string type);
+        public delegate void ClickedEventHandler(object sender, EventArgs e, string publisherTitle);
         public ShelvesPublisherListView()
         {
             InitializeComponent();
@@ -45,13 +45,13 @@ namespace WinOfflineReader.View
                 tb.Width = 150;
             }
             // If there is code for the event, call it
-            string publisherTtitle = Convert.ToString(publisherList.SelectedItem);
+            string publisherTitle = Convert.ToString(publisherList.SelectedItem);
             if (PublisherListViewClickedEvent != null)
             {
                 // The shelf choice is reset to -1 only when a listener is attached; with no
                 // subscriber the current shelf is kept.
                 OfflineModel.Instance.currentShelfID = -1;
-                PublisherListViewClickedEvent(sender, e, publisherTtitle);
+                PublisherListViewClickedEvent(sender, e, publisherTitle);
             }
         }
 

@@ -28,9 +28,9 @@ namespace WinOfflineReader.View
             }
         }
 
-        void publisherListView_PublisherListViewClickedEvent(object sender, EventArgs e, string type)
+        void publisherListView_PublisherListViewClickedEvent(object sender, EventArgs e, string publisherTitle)
         {
-            OfflineModel.Instance.bookHeader = type;
+            OfflineModel.Instance.bookHeader = publisherTitle;
             BSShelvesBookPanelView.Instance.BookListAdd();
         }
     }
